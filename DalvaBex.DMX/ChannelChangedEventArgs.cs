@@ -1,0 +1,9 @@
+using System;
+
+namespace DalvaBex.DMX
+{
+    public class ChannelChangedEventArgs
+        : EventArgs
+    {
+    }
+}
