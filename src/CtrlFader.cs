@@ -173,7 +173,7 @@ namespace DalvaBex.InterfaceTest
             this.lblCurrentValue.Name = "lblCurrentValue";
             this.lblCurrentValue.Size = new System.Drawing.Size(15, 191);
             this.lblCurrentValue.TabIndex = 4;
-            this.lblCurrentValue.Text = "255";
+            this.lblCurrentValue.Text = "0";
             this.lblCurrentValue.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // CtrlFader
