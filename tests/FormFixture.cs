@@ -69,8 +69,10 @@ namespace DalvaBex.InterfaceTest.Tests
 
         public void Dispose()
         {
-            Form.Close();
+            // The rows go before the window, so that no event of the library reaches a closed one.
             File.Delete(InterfacesFile);
+            WaitUntil(() => List.Items.Count == 0);
+            Form.Close();
         }
 
         public T Find<T>(String name)
@@ -84,11 +86,10 @@ namespace DalvaBex.InterfaceTest.Tests
             return (TrackBar) Find<CtrlFader>(fader).Controls.Find("tbFader", true).Single();
         }
 
-        public InterfaceInfo OpenInMode(Int32 mode)
+        public void OpenInMode(Int32 mode)
         {
             Find<ComboBox>("cmbInterfaceMode").SelectedIndex = mode;
             Click("btnOpen");
-            return (InterfaceInfo) List.Items[0].Tag;
         }
 
         /// <summary>
