@@ -11,6 +11,8 @@ namespace DalvaBex.InterfaceTest
 
 		private static void ApplicationThreadException(object sender, ThreadExceptionEventArgs e)
 		{
+			Logger.Error(e.Exception, "Unhandled exception on the UI thread");
+			MessageBox.Show(e.Exception.Message, "DalvaBex InterfaceTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		/// <summary>
@@ -23,8 +25,8 @@ namespace DalvaBex.InterfaceTest
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 
-			// Handles exceptions left uncaught on the UI thread; the empty handler drops them
-			// instead of showing the default error dialog.
+			// Handles exceptions left uncaught on the UI thread: the handler logs them and shows their
+			// message instead of the default error dialog.
 			Application.ThreadException += ApplicationThreadException;
             Application.Run(new FrmMain());
 			// Runs only after the main form closes and Run returns.

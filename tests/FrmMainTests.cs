@@ -1,9 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 using DalvaBex.DMX;
+
+using NLog;
+using NLog.Config;
+using NLog.Targets;
 
 using Xunit;
 
@@ -167,6 +173,40 @@ namespace DalvaBex.InterfaceTest.Tests
             f.Click("btnLastChannels");
             f.Fader("ctrlFader12").Value = 22;
             f.WaitUntil(() => f.Inputs.SequenceEqual(new[] { "001 -> 0B (011)", "512 -> 16 (022)" }));
+        }
+
+        [Fact]
+        public void AnExceptionLeftOnTheUiThreadIsLoggedAndShown()
+        {
+            MemoryTarget log = new MemoryTarget { Layout = "${level}|${exception:format=message}" };
+            LoggingConfiguration config = new LoggingConfiguration();
+            config.AddRule(LogLevel.Error, LogLevel.Fatal, log);
+            LogManager.Configuration = config;
+            Int32 shown = 0;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form != f.Form).ToArray())
+                {
+                    shown++;
+                    box.Close();
+                }
+            };
+            closer.Start();
+            try
+            {
+                // As Program.Main hands it to Application.ThreadException.
+                typeof(FrmMain).Assembly.GetType("DalvaBex.InterfaceTest.Program")
+                    .GetMethod("ApplicationThreadException", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new Object[] { null, new ThreadExceptionEventArgs(new DllNotFoundException("usbdmx")) });
+            }
+            finally
+            {
+                closer.Dispose();
+                LogManager.Configuration = null;
+            }
+            Assert.Equal(1, shown);
+            Assert.Contains("Error|usbdmx", log.Logs);
         }
     }
 }
