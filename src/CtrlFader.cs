@@ -69,7 +69,7 @@ namespace DalvaBex.InterfaceTest
 			{
 				// Setting the same value as the current one raises no ValueChanged, so the label
 				// and event update only on a real change.
-				tbFader.Value = (int) value;
+				tbFader.Value = value;
 			}
 		}
 
